@@ -1,0 +1,51 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class CheckLangue : MonoBehaviour {
+
+    public string langue;
+    string derniere_langue;
+    public Sprite ImageCheck;
+    public Sprite ImageNonCheck;
+
+    Image[] images;
+
+    void Start()
+    {
+        images = gameObject.GetComponentsInChildren<Image>();
+        derniere_langue = string.Empty;
+    }
+
+    void Update () {
+
+        // Sprites are redrawn only when the stored language changes. derniere_langue starts empty,
+        // so with no saved language the check never runs and the sprites keep their scene values.
+        if (derniere_langue != PlayerPrefs.GetString("langue"))
+        {
+            derniere_langue = PlayerPrefs.GetString("langue");
+
+            // An exact match marks this option. Otherwise the English option is marked for every
+            // stored language except French.
+            if (PlayerPrefs.GetString("langue") == langue)
+            {
+                foreach (Image image in images) {
+                    image.sprite = ImageCheck;
+                }
+            }
+            // Permet de set les options par défaut dans le cas où le joueur utilise une langue autre que le français
+            // et que sa langue n'a pas encore été importée
+            else if (langue == "English" && PlayerPrefs.GetString("langue") != "French")
+            {
+                foreach (Image image in images) {
+                    image.sprite = ImageCheck;
+                }
+            }
+            else
+            {
+                foreach (Image image in images) {
+                    image.sprite = ImageNonCheck;
+                }
+            }
+        }
+    }
+}
