@@ -1,5 +1,6 @@
 // Stand-in for the ad service's SDK (not the SDK itself): the members that
 // GoogleMobileAdsDemoScript calls. No ad network is reached; a banner loads at once.
+#pragma warning disable CS0067 // no ad is clicked or fails here
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -12,6 +12,14 @@ namespace UnityEngine
     public class Object
     {
         public string name;
+
+        /// <summary>
+        /// The loaded scene's components of type T, in the order the host made them.
+        /// </summary>
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            return Moteur.objets.SelectMany(objet => objet.GetComponentsInChildren<T>()).ToArray();
+        }
     }
 
     public class Component : Object
