@@ -117,9 +117,9 @@ public class ImagePokemon : MonoBehaviour
                         }
                     }
 
-                    // Drops the trailing comma; if every entry was removed nouvelle_liste is empty
-                    // and Substring with length -1 throws.
-                    nouvelle_liste = nouvelle_liste.Substring(0, nouvelle_liste.Length - 1);
+                    // Drops the trailing comma; when every entry was removed the list is saved
+                    // empty.
+                    nouvelle_liste = nouvelle_liste.TrimEnd(',');
 
                     PlayerPrefs.SetString("pokemons_tout", nouvelle_liste);
                 }
@@ -141,7 +141,7 @@ public class ImagePokemon : MonoBehaviour
                             }
                         }
 
-                        nouvelle_liste_region = nouvelle_liste_region.Substring(0, nouvelle_liste_region.Length - 1);
+                        nouvelle_liste_region = nouvelle_liste_region.TrimEnd(',');
 
                         PlayerPrefs.SetString("pokemons_kanto", nouvelle_liste_region);
                     }
@@ -161,7 +161,7 @@ public class ImagePokemon : MonoBehaviour
                             }
                         }
 
-                        nouvelle_liste_region = nouvelle_liste_region.Substring(0, nouvelle_liste_region.Length - 1);
+                        nouvelle_liste_region = nouvelle_liste_region.TrimEnd(',');
 
                         PlayerPrefs.SetString("pokemons_johto", nouvelle_liste_region);
                     }
@@ -182,7 +182,7 @@ public class ImagePokemon : MonoBehaviour
                             }
                         }
 
-                        nouvelle_liste_region = nouvelle_liste_region.Substring(0, nouvelle_liste_region.Length - 1);
+                        nouvelle_liste_region = nouvelle_liste_region.TrimEnd(',');
 
                         PlayerPrefs.SetString("pokemons_hoenn", nouvelle_liste_region);
                     }
@@ -203,7 +203,7 @@ public class ImagePokemon : MonoBehaviour
                             }
                         }
 
-                        nouvelle_liste_region = nouvelle_liste_region.Substring(0, nouvelle_liste_region.Length - 1);
+                        nouvelle_liste_region = nouvelle_liste_region.TrimEnd(',');
 
                         PlayerPrefs.SetString("pokemons_sinnoh", nouvelle_liste_region);
                     }
@@ -229,15 +229,13 @@ public class ImagePokemon : MonoBehaviour
                 // donne un nouveau pokemon (un random avec la meme region de joueur)
 
                 //si encore des pokemons on lance le suivant
-                if (PlayerPrefs.GetString("pokemons_tout").Split(new char[] { ',' })
-                .Length > 0)
+                if (PlayerPrefs.GetString("pokemons_tout") != string.Empty)
                 {
-                    // Random.Range with int arguments excludes the upper bound, so with Length - 1
-                    // the last list entry is never drawn and a one-entry list always gives index
-                    // 0. int.Parse throws on an empty entry.
+                    // Random.Range with int arguments excludes the upper bound, so Length lets
+                    // every entry be drawn.
                     PlayerPrefs.SetInt("dernier_pokemon_tout", int.Parse(PlayerPrefs.GetString("pokemons_tout").Split(new char[] { ',' })
                 [Random.Range(0, PlayerPrefs.GetString("pokemons_tout").Split(new char[] { ',' })
-                .Length - 1)]));
+                .Length)]));
                 }
 
                 // recupere 2 pokedollars s'il passe le pokemon
@@ -264,9 +262,7 @@ public class ImagePokemon : MonoBehaviour
                         }
                     }
 
-                    // Throws when the list held only the creature just removed, because
-                    // nouvelle_liste_region is then empty.
-                    nouvelle_liste_region = nouvelle_liste_region.Substring(0, nouvelle_liste_region.Length - 1);
+                    nouvelle_liste_region = nouvelle_liste_region.TrimEnd(',');
 
                     PlayerPrefs.SetString("pokemons_kanto", nouvelle_liste_region);
                 }
@@ -286,7 +282,7 @@ public class ImagePokemon : MonoBehaviour
                         }
                     }
 
-                    nouvelle_liste = nouvelle_liste.Substring(0, nouvelle_liste.Length - 1);
+                    nouvelle_liste = nouvelle_liste.TrimEnd(',');
 
                     PlayerPrefs.SetString("pokemons_tout", nouvelle_liste);
                 }
@@ -310,14 +306,11 @@ public class ImagePokemon : MonoBehaviour
 
                 // donne un nouveau pokemon (un random avec la meme region de joueur)
                 //si encore des pokemons on lance le suivant
-                if (PlayerPrefs.GetString("pokemons_kanto").Split(new char[] { ',' })
-                .Length > 0)
+                if (PlayerPrefs.GetString("pokemons_kanto") != string.Empty)
                 {
-                    // The upper bound Length - 1 is exclusive, so the final entry of the region
-                    // list is never picked.
                     PlayerPrefs.SetInt("dernier_pokemon_kanto", int.Parse(PlayerPrefs.GetString("pokemons_kanto").Split(new char[] { ',' })
                      [Random.Range(0, PlayerPrefs.GetString("pokemons_kanto").Split(new char[] { ',' })
-                .Length - 1)]));
+                .Length)]));
                 }
 
                 // recupere 2 pokedollars s'il passe le pokemon
@@ -342,7 +335,7 @@ public class ImagePokemon : MonoBehaviour
                         }
                     }
 
-                    nouvelle_liste_region = nouvelle_liste_region.Substring(0, nouvelle_liste_region.Length - 1);
+                    nouvelle_liste_region = nouvelle_liste_region.TrimEnd(',');
 
                     PlayerPrefs.SetString("pokemons_johto", nouvelle_liste_region);
                 }
@@ -362,7 +355,7 @@ public class ImagePokemon : MonoBehaviour
                         }
                     }
 
-                    nouvelle_liste = nouvelle_liste.Substring(0, nouvelle_liste.Length - 1);
+                    nouvelle_liste = nouvelle_liste.TrimEnd(',');
 
                     PlayerPrefs.SetString("pokemons_tout", nouvelle_liste);
                 }
@@ -385,12 +378,11 @@ public class ImagePokemon : MonoBehaviour
                 // donne un nouveau pokemon (un random avec la meme region de joueur)
 
                 //si encore des pokemons on lance le suivant
-                if (PlayerPrefs.GetString("pokemons_johto").Split(new char[] { ',' })
-                .Length > 0)
+                if (PlayerPrefs.GetString("pokemons_johto") != string.Empty)
                 {
                     PlayerPrefs.SetInt("dernier_pokemon_johto", int.Parse(PlayerPrefs.GetString("pokemons_johto").Split(new char[] { ',' })
                     [Random.Range(0, PlayerPrefs.GetString("pokemons_johto").Split(new char[] { ',' })
-                .Length - 1)]));
+                .Length)]));
                 }
 
                 // recupere 2 pokedollars s'il passe le pokemon
@@ -416,7 +408,7 @@ public class ImagePokemon : MonoBehaviour
                         }
                     }
 
-                    nouvelle_liste_region = nouvelle_liste_region.Substring(0, nouvelle_liste_region.Length - 1);
+                    nouvelle_liste_region = nouvelle_liste_region.TrimEnd(',');
 
                     PlayerPrefs.SetString("pokemons_hoenn", nouvelle_liste_region);
                 }
@@ -436,7 +428,7 @@ public class ImagePokemon : MonoBehaviour
                         }
                     }
 
-                    nouvelle_liste = nouvelle_liste.Substring(0, nouvelle_liste.Length - 1);
+                    nouvelle_liste = nouvelle_liste.TrimEnd(',');
 
                     PlayerPrefs.SetString("pokemons_tout", nouvelle_liste);
                 }
@@ -459,12 +451,11 @@ public class ImagePokemon : MonoBehaviour
                 // donne un nouveau pokemon (un random avec la meme region de joueur)
 
                 //si encore des pokemons on lance le suivant
-                if (PlayerPrefs.GetString("pokemons_hoenn").Split(new char[] { ',' })
-                .Length > 0)
+                if (PlayerPrefs.GetString("pokemons_hoenn") != string.Empty)
                 {
                     PlayerPrefs.SetInt("dernier_pokemon_hoenn", int.Parse(PlayerPrefs.GetString("pokemons_hoenn").Split(new char[] { ',' })
                      [Random.Range(0, PlayerPrefs.GetString("pokemons_hoenn").Split(new char[] { ',' })
-                .Length - 1)]));
+                .Length)]));
                 }
 
                 // recupere 2 pokedollars s'il passe le pokemon
@@ -490,7 +481,7 @@ public class ImagePokemon : MonoBehaviour
                         }
                     }
 
-                    nouvelle_liste_region = nouvelle_liste_region.Substring(0, nouvelle_liste_region.Length - 1);
+                    nouvelle_liste_region = nouvelle_liste_region.TrimEnd(',');
 
                     PlayerPrefs.SetString("pokemons_sinnoh", nouvelle_liste_region);
                 }
@@ -510,7 +501,7 @@ public class ImagePokemon : MonoBehaviour
                         }
                     }
 
-                    nouvelle_liste = nouvelle_liste.Substring(0, nouvelle_liste.Length - 1);
+                    nouvelle_liste = nouvelle_liste.TrimEnd(',');
 
                     PlayerPrefs.SetString("pokemons_tout", nouvelle_liste);
                 }
@@ -533,12 +524,11 @@ public class ImagePokemon : MonoBehaviour
                 // donne un nouveau pokemon (un random avec la meme region de joueur)
 
                 //si encore des pokemons on lance le suivant
-                if (PlayerPrefs.GetString("pokemons_sinnoh").Split(new char[] { ',' })
-                .Length > 0)
+                if (PlayerPrefs.GetString("pokemons_sinnoh") != string.Empty)
                 {
                     PlayerPrefs.SetInt("dernier_pokemon_sinnoh", int.Parse(PlayerPrefs.GetString("pokemons_sinnoh").Split(new char[] { ',' })
                      [Random.Range(0, PlayerPrefs.GetString("pokemons_sinnoh").Split(new char[] { ',' })
-                .Length - 1)]));
+                .Length)]));
                 }
 
                 // recupere 2 pokedollars s'il passe le pokemon

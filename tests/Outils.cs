@@ -22,6 +22,30 @@ public abstract class Outils
     }
 
     /// <summary>
+    /// The first-launch setup through the start's startup scene; later loads use the start's scenes.
+    /// </summary>
+    protected static void Demarrer()
+    {
+        Moteur.construire_scene = Scenes.Construire;
+        Moteur.Charger("demarrage");
+    }
+
+    /// <summary>
+    /// A tap on the scripts of the object named nom, then a frame.
+    /// </summary>
+    protected static void Toucher(string nom)
+    {
+        foreach (MonoBehaviour script in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>())
+        {
+            if (script.gameObject.name == nom)
+            {
+                Moteur.Toucher(script);
+            }
+        }
+        Moteur.Trame();
+    }
+
+    /// <summary>
     /// Loads a scene built by construire, as the engine would.
     /// </summary>
     protected static void Charger(Action construire)

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+public class VictoireTests : Outils
+{
+    [Fact]
+    public void La_derniere_creature_vide_la_liste_et_mene_a_la_fin()
+    {
+        Demarrer();
+        PlayerPrefs.SetString("region", "Kanto");
+        PlayerPrefs.SetString("pokemons_kanto", "151");
+        PlayerPrefs.SetInt("dernier_pokemon_kanto", 151);
+        PlayerPrefs.SetInt("nb_pokemons_kanto", 150);
+        Moteur.Charger("victoire");
+        Moteur.Trame();
+        Assert.Equal(string.Empty, PlayerPrefs.GetString("pokemons_kanto"));
+        Assert.Equal(151, PlayerPrefs.GetInt("dernier_pokemon_kanto"));
+        Assert.DoesNotContain("151", PlayerPrefs.GetString("pokemons_tout").Split(','));
+        Toucher("");
+        Moteur.Trame();
+        Assert.Equal("reussite_region", Application.loadedLevelName);
+
+        PlayerPrefs.SetString("region", "Tout");
+        PlayerPrefs.SetString("pokemons_tout", "493");
+        PlayerPrefs.SetInt("dernier_pokemon_tout", 493);
+        PlayerPrefs.SetInt("nb_pokemons_tout", 492);
+        Moteur.Charger("victoire");
+        Assert.Equal(string.Empty, PlayerPrefs.GetString("pokemons_tout"));
+        Toucher("");
+        Moteur.Trame();
+        Assert.Equal("reussite_jeu", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void Le_tirage_peut_donner_la_derniere_entree()
+    {
+        Demarrer();
+        PlayerPrefs.SetString("region", "Kanto");
+        HashSet<int> tires = new HashSet<int>();
+        for (int i = 0; i < 60 && tires.Count < 2; i++)
+        {
+            PlayerPrefs.SetString("pokemons_kanto", "1,2,3");
+            PlayerPrefs.SetInt("dernier_pokemon_kanto", 1);
+            Moteur.Charger("victoire");
+            tires.Add(PlayerPrefs.GetInt("dernier_pokemon_kanto"));
+        }
+        Assert.Equal(new HashSet<int> { 2, 3 }, tires);
+    }
+}
