@@ -13,9 +13,9 @@ public static class Scenes
         return new GameObject(nom).AddComponent<T>();
     }
 
-    static Text Texte(string nom)
+    static Text Texte(Component script)
     {
-        return Objet<Text>(nom);
+        return script.gameObject.AddComponent<Text>();
     }
 
     /// <summary>
@@ -44,8 +44,10 @@ public static class Scenes
             jeu.fail = Objet<AudioSource>("fail");
             Objet<Shuffle>("shuffle");
             Objet<ImagePokemon>("pokemon").gameObject.AddComponent<Image>();
-            Objet<TexteScore>("score").Bro = Texte("score");
-            Objet<TextePokedollar>("pokedollars").Bro = Texte("pokedollars");
+            TexteScore score = Objet<TexteScore>("score");
+            score.Bro = Texte(score);
+            TextePokedollar pokedollars = Objet<TextePokedollar>("pokedollars");
+            pokedollars.Bro = Texte(pokedollars);
             for (int i = 0; i < 12; i++)
             {
                 BoutonLettre bouton = Objet<BoutonLettre>(i.ToString());
@@ -65,11 +67,12 @@ public static class Scenes
             // passer_pokemon before TextePokedollarVictoire resets it.
             TexteScore score = Objet<TexteScore>("score");
             score.victoire = true;
-            score.Bro = Texte("score");
+            score.Bro = Texte(score);
             ImagePokemon pokemon = Objet<ImagePokemon>("pokemon");
             pokemon.victoire = true;
             pokemon.gameObject.AddComponent<Image>();
-            Objet<TextePokedollarVictoire>("gain").Bro = Texte("gain");
+            TextePokedollarVictoire gain = Objet<TextePokedollarVictoire>("gain");
+            gain.Bro = Texte(gain);
             Objet<AudioVictoire>("victoire").gameObject.AddComponent<AudioSource>();
             for (int k = 1; k <= 11; k++)
             {
@@ -83,7 +86,7 @@ public static class Scenes
         {
             TexteRegion region = Objet<TexteRegion>("region");
             region.region_terminee = true;
-            region.Bro = Texte("region");
+            region.Bro = Texte(region);
         }
     }
 }

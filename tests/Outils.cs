@@ -31,6 +31,75 @@ public abstract class Outils
     }
 
     /// <summary>
+    /// After the setup, the game scene for creature numero in English.
+    /// </summary>
+    protected static void Jouer(int numero)
+    {
+        Demarrer();
+        PlayerPrefs.SetString("langue", "English");
+        PlayerPrefs.SetInt("dernier_pokemon_tout", numero);
+        Moteur.Charger("jeu");
+        Moteur.Trame();
+    }
+
+    /// <summary>
+    /// Adds a scene built by construire to the start's scenes.
+    /// </summary>
+    protected static void Scene(string nom, Action construire)
+    {
+        Moteur.construire_scene = scene =>
+        {
+            if (scene == nom)
+            {
+                construire();
+            }
+            Scenes.Construire(scene);
+        };
+    }
+
+    /// <summary>
+    /// The object named nom in the loaded scene.
+    /// </summary>
+    protected static GameObject Trouver(string nom)
+    {
+        return Moteur.objets.Find(objet => objet.name == nom);
+    }
+
+    /// <summary>
+    /// The sprite drawn on the object named nom.
+    /// </summary>
+    protected static string Sprite(string nom)
+    {
+        return Trouver(nom).GetComponentsInChildren<Image>()[0].sprite.name;
+    }
+
+    /// <summary>
+    /// The name of the first tile showing lettre.
+    /// </summary>
+    protected static string Tuile(char lettre)
+    {
+        for (int i = 0; i < 12; i++)
+        {
+            if (Sprite(i.ToString()) == "Alphabet/Bouton/" + lettre)
+            {
+                return i.ToString();
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Taps, for each letter, the first tile showing it.
+    /// </summary>
+    protected static void Epeler(string lettres)
+    {
+        foreach (char lettre in lettres)
+        {
+            Toucher(Tuile(lettre));
+        }
+    }
+
+    /// <summary>
     /// A tap on the scripts of the object named nom, then a frame.
     /// </summary>
     protected static void Toucher(string nom)

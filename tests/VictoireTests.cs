@@ -1,9 +1,41 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class VictoireTests : Outils
 {
+    [Fact]
+    public void La_victoire_compte_paie_montre_la_reponse_et_tire_la_suivante()
+    {
+        Demarrer();
+        PlayerPrefs.SetString("langue", "English");
+        PlayerPrefs.SetString("region", "Kanto");
+        PlayerPrefs.SetInt("dernier_pokemon_kanto", 25);
+        PlayerPrefs.SetInt("nb_pokemons_kanto", 4);
+        PlayerPrefs.SetInt("pokedollars", 10);
+        PlayerPrefs.SetString("joker3_kanto", "K");
+        Moteur.Charger("victoire");
+        Moteur.Trame();
+
+        Assert.Equal("5/151", Trouver("score").GetComponentsInChildren<Text>()[0].text);
+        Assert.Equal(5, PlayerPrefs.GetInt("nb_pokemons_kanto"));
+        Assert.Equal("+ 2", Trouver("gain").GetComponentsInChildren<Text>()[0].text);
+        Assert.Equal(12, PlayerPrefs.GetInt("pokedollars"));
+        Assert.Equal(string.Empty, PlayerPrefs.GetString("joker3_kanto"));
+        Assert.Equal(1, PlayerPrefs.GetInt("activation_enlever_lettres_kanto"));
+        string[] reste = PlayerPrefs.GetString("pokemons_kanto").Split(',');
+        Assert.Equal(150, reste.Length);
+        Assert.DoesNotContain("25", reste);
+        Assert.Contains(PlayerPrefs.GetInt("dernier_pokemon_kanto").ToString(), reste);
+        for (int k = 1; k <= 7; k++)
+        {
+            Assert.Equal("Alphabet/Choix/" + "PIKACHU"[k - 1], Sprite("r" + k));
+        }
+        Assert.Equal(0f, Trouver("r8").transform.localScale.x);
+        Assert.Equal(new[] { "victoire" }, Moteur.sons);
+    }
+
     [Fact]
     public void La_derniere_creature_vide_la_liste_et_mene_a_la_fin()
     {
