@@ -1,8 +1,9 @@
 // The start: a text host that does the engine's part, since scenes are not part of the project.
-// Scenes builds the startup, game, victory and completion scenes; Main runs frames, prints each
-// screen and taps the object that a line names (a tile 0-11, an answer slot s1-s11, "" for the
-// next creature on the victory screen); q quits.
+// Scenes builds every scene that the scripts load; Main runs frames, prints each screen with the
+// names of the objects that can be tapped, and taps the object that a line names; q quits.
 using System;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -11,6 +12,28 @@ public static class Scenes
     static T Objet<T>(string nom) where T : Component, new()
     {
         return new GameObject(nom).AddComponent<T>();
+    }
+
+    /// <summary>
+    /// Adds to objet a T and the Image that it draws on; each sprite that the inspector sets is a
+    /// blank placeholder named after its field.
+    /// </summary>
+    static T Dessin<T>(GameObject objet) where T : Component, new()
+    {
+        objet.AddComponent<Image>();
+        T script = objet.AddComponent<T>();
+        foreach (FieldInfo champ in typeof(T).GetFields().Where(champ => champ.FieldType == typeof(Sprite)))
+        {
+            champ.SetValue(script, new Sprite { name = champ.Name });
+        }
+        return script;
+    }
+
+    static RedirectionScene Bouton(string nom, string scene)
+    {
+        RedirectionScene bouton = Objet<RedirectionScene>(nom);
+        bouton.scene = scene;
+        return bouton;
     }
 
     static Text Texte(Component script)
@@ -60,6 +83,60 @@ public static class Scenes
                 choix.gameObject.AddComponent<Image>();
                 Positions(choix, k);
             }
+            Bouton("aide", "aide");
+            Bouton("parametres", "parametres");
+        }
+        else if (scene == "aide")
+        {
+            RedirectionScene lettre = Bouton("lettre", "jeu");
+            lettre.ajouter_lettre = true;
+            Dessin<ImageAjouterLettreStart>(lettre.gameObject);
+            RedirectionScene retirer = Bouton("retirer", "jeu");
+            retirer.retirer_lettres = true;
+            Dessin<ImageRetirerLettresStart>(retirer.gameObject);
+            RedirectionScene passer = Bouton("passer", "victoire");
+            passer.passer_pokemon = true;
+            Dessin<ImagePasserPokemonStart>(passer.gameObject);
+            Bouton("retour", "jeu").retour_aide = true;
+            // Every button of the help scene sends the game back in resume mode.
+            foreach (RedirectionScene bouton in UnityEngine.Object.FindObjectsOfType<RedirectionScene>())
+            {
+                bouton.aide = true;
+            }
+            TextePokedollar pokedollars = Objet<TextePokedollar>("pokedollars");
+            pokedollars.Bro = Texte(pokedollars);
+        }
+        else if (scene == "parametres")
+        {
+            TexteLangueStart titre = Objet<TexteLangueStart>("titre");
+            titre.texte_francais = "Paramètres";
+            titre.texte_anglais = "Settings";
+            titre.Bro = Texte(titre);
+            Dessin<ImageLangueStart>(titre.gameObject);
+            foreach (string langue in new[] { "French", "English" })
+            {
+                ChangerLangue changer = Objet<ChangerLangue>(langue);
+                changer.langue = langue;
+                Dessin<CheckLangue>(changer.gameObject).langue = langue;
+            }
+            Dessin<ImageLangueUpdate>(new GameObject("drapeau"));
+            foreach (string region in new[] { "Tout", "Kanto", "Johto", "Hoenn", "Sinnoh" })
+            {
+                ChangerRegion changer = Objet<ChangerRegion>(region);
+                changer.region = region;
+                Dessin<CheckRegion>(changer.gameObject).region = region;
+                NbPokemonRegion nombre = changer.gameObject.AddComponent<NbPokemonRegion>();
+                nombre.region = region;
+                nombre.Bro = Texte(changer);
+            }
+            TexteRegion texte_region = Objet<TexteRegion>("region");
+            texte_region.Bro = Texte(texte_region);
+            ActivationAudio audio = Objet<ActivationAudio>("audio");
+            audio.Bro = Texte(audio);
+            Objet<PelmeDex>("studio");
+            Bouton("recommencer", "demarrage").recommencer = true;
+            Bouton("quitter", null).quitter = true;
+            Bouton("retour", "jeu").retour_parametres = true;
         }
         else if (scene == "victoire")
         {
@@ -87,6 +164,7 @@ public static class Scenes
             TexteRegion region = Objet<TexteRegion>("region");
             region.region_terminee = true;
             region.Bro = Texte(region);
+            Bouton("parametres", "parametres");
         }
     }
 }
@@ -118,10 +196,18 @@ public static class Exemple
                 }
             }
         }
+        Console.WriteLine("touches: " + string.Join(" ", Moteur.objets
+            .Where(objet => objet.transform.localScale.x != 0f && objet.GetComponentsInChildren<MonoBehaviour>().Any(script => script.GetType().GetMethod("OnRightPointerClick") != null))
+            .Select(objet => "[" + objet.name + "]")));
         if (Moteur.sons.Count > 0)
         {
             Console.WriteLine("sons: " + string.Join(", ", Moteur.sons));
             Moteur.sons.Clear();
+        }
+        if (Moteur.urls.Count > 0)
+        {
+            Console.WriteLine("urls: " + string.Join(", ", Moteur.urls));
+            Moteur.urls.Clear();
         }
     }
 
@@ -129,15 +215,15 @@ public static class Exemple
     {
         Moteur.construire_scene = Scenes.Construire;
         Moteur.Charger("demarrage");
-        Moteur.Charger("jeu");
-        Trames();
         while (!Moteur.quitte)
         {
-            Afficher();
-            if (Application.loadedLevelName.StartsWith("reussite"))
+            // At launch and after a restart, the startup scene goes on to the game.
+            if (Application.loadedLevelName == "demarrage")
             {
-                break;
+                Moteur.Charger("jeu");
+                Trames();
             }
+            Afficher();
             Console.Write("> ");
             string ligne = Console.ReadLine();
             if (ligne == null || ligne == "q")

@@ -50,6 +50,7 @@ public class Initialisation : MonoBehaviour
         PlayerPrefs.SetInt("quitter_jeu", 1);
         PlayerPrefs.SetInt("increment_quitter_jeu", 0);
         PlayerPrefs.SetInt("passer_pokemon", 1);
+        PlayerPrefs.SetInt("menu_effacer_donnees", 1);
         PlayerPrefs.SetInt("pokedollars", 0);
         PlayerPrefs.SetString("region", "Tout");
         PlayerPrefs.SetString("langue", Application.systemLanguage.ToString());

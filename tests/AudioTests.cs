@@ -7,15 +7,11 @@ public class AudioTests : Outils
     [Fact]
     public void Deux_touches_coupent_puis_remettent_le_son()
     {
-        ActivationAudio bouton = null;
-        Charger(() => bouton = Objet<ActivationAudio>());
-        bouton.Bro = bouton.GetComponent<Text>();
-
-        Moteur.Toucher(bouton);
-        Moteur.Trame();
-        Assert.Equal("Audio (Off)", bouton.Bro.text);
-        Moteur.Toucher(bouton);
-        Moteur.Trame();
-        Assert.Equal("Audio (On)", bouton.Bro.text);
+        Demarrer();
+        Moteur.Charger("parametres");
+        Toucher("audio");
+        Assert.Equal("Audio (Off)", Trouver("audio").GetComponentsInChildren<Text>()[0].text);
+        Toucher("audio");
+        Assert.Equal("Audio (On)", Trouver("audio").GetComponentsInChildren<Text>()[0].text);
     }
 }

@@ -8,15 +8,6 @@ using Xunit;
 /// </summary>
 public class IndicesTests : Outils
 {
-    static RedirectionScene Bouton(string nom, string scene)
-    {
-        RedirectionScene bouton = Objet<RedirectionScene>();
-        bouton.gameObject.name = nom;
-        bouton.scene = scene;
-        bouton.aide = true;
-        return bouton;
-    }
-
     static string[] Tuiles()
     {
         return Enumerable.Range(0, 12).Select(i => Sprite(i.ToString())).ToArray();
@@ -27,18 +18,11 @@ public class IndicesTests : Outils
     {
         Jouer(25);
         PlayerPrefs.SetInt("pokedollars", 30);
-        ImageAjouterLettreStart image = null;
-        Scene("aide", () =>
-        {
-            Bouton("indice", "jeu").ajouter_lettre = true;
-            image = Objet<ImageAjouterLettreStart>();
-            image.ImageOK = new Sprite { name = "ok" };
-        });
         string[] avant = Tuiles();
-        Moteur.Charger("aide");
-        Assert.Equal("ok", image.GetComponent<Image>().sprite.name);
+        Toucher("aide");
+        Assert.Equal("ImageOK", Sprite("lettre"));
 
-        Toucher("indice");
+        Toucher("lettre");
         Moteur.Trame();
         Assert.Equal("jeu", Application.loadedLevelName);
         Assert.Equal(15, PlayerPrefs.GetInt("pokedollars"));
@@ -56,20 +40,13 @@ public class IndicesTests : Outils
     {
         Jouer(25);
         PlayerPrefs.SetInt("pokedollars", 19);
-        ImageRetirerLettresStart image = null;
-        Scene("aide", () =>
-        {
-            Bouton("retirer", "jeu").retirer_lettres = true;
-            image = Objet<ImageRetirerLettresStart>();
-            image.ImageInterdit = new Sprite { name = "interdit" };
-        });
-        Moteur.Charger("aide");
+        Toucher("aide");
+        Assert.Equal("ImageFaux", Sprite("retirer"));
         Toucher("retirer");
         Assert.Equal("aide", Application.loadedLevelName);
         Assert.Equal(19, PlayerPrefs.GetInt("pokedollars"));
 
         PlayerPrefs.SetInt("pokedollars", 20);
-        Moteur.Charger("aide");
         Toucher("retirer");
         Moteur.Trame();
         Assert.Equal("jeu", Application.loadedLevelName);
@@ -78,8 +55,8 @@ public class IndicesTests : Outils
         string[] restantes = Tuiles().Where(t => t != "Alphabet/Bouton/defaut").Select(t => t.Substring(16)).OrderBy(t => t).ToArray();
         Assert.Equal("PIKACHU".Select(c => c.ToString()).OrderBy(t => t), restantes);
 
-        Moteur.Charger("aide");
-        Assert.Equal("interdit", image.GetComponent<Image>().sprite.name);
+        Toucher("aide");
+        Assert.Equal("ImageInterdit", Sprite("retirer"));
     }
 
     [Fact]
@@ -87,8 +64,7 @@ public class IndicesTests : Outils
     {
         Jouer(25);
         PlayerPrefs.SetInt("pokedollars", 30);
-        Scene("aide", () => Bouton("passer", "victoire").passer_pokemon = true);
-        Moteur.Charger("aide");
+        Toucher("aide");
         Toucher("passer");
         Assert.Equal("victoire", Application.loadedLevelName);
         Assert.Equal("+ 0", Trouver("gain").GetComponentsInChildren<Text>()[0].text);
@@ -99,10 +75,9 @@ public class IndicesTests : Outils
     public void Le_plateau_revient_apres_l_aide()
     {
         Jouer(25);
-        Scene("aide", () => Bouton("retour", "jeu").retour_aide = true);
         Epeler("PK");
         string[] avant = Tuiles();
-        Moteur.Charger("aide");
+        Toucher("aide");
         Toucher("retour");
         Moteur.Trame();
         Moteur.Trame();

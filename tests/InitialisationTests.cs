@@ -9,8 +9,7 @@ public class InitialisationTests : Outils
     [Fact]
     public void Le_premier_lancement_ecrit_les_noms_les_lettres_et_les_listes()
     {
-        Moteur.construire_scene = Scenes.Construire;
-        Moteur.Charger("demarrage");
+        Demarrer();
 
         foreach (string langue in new[] { "fr", "en" })
         {
@@ -46,18 +45,7 @@ public class InitialisationTests : Outils
     [Fact]
     public void Recommencer_relance_la_mise_en_place_et_la_cle_presente_rien_ne_change()
     {
-        RedirectionScene recommencer = null;
-        Moteur.construire_scene = scene =>
-        {
-            if (scene == "parametres")
-            {
-                recommencer = Objet<RedirectionScene>();
-                recommencer.recommencer = true;
-                recommencer.scene = "demarrage";
-            }
-            Scenes.Construire(scene);
-        };
-        Moteur.Charger("demarrage");
+        Demarrer();
         PlayerPrefs.SetInt("pokedollars", 40);
         PlayerPrefs.SetInt("nb_pokemons_kanto", 3);
         PlayerPrefs.SetString("joker2_kanto", "A");
@@ -68,9 +56,7 @@ public class InitialisationTests : Outils
         Assert.Equal("Kanto", PlayerPrefs.GetString("region"));
 
         Moteur.Charger("parametres");
-        Moteur.Toucher(recommencer);
-        Assert.Equal(0, PlayerPrefs.GetInt("initialisation"));
-        Moteur.Trame();
+        Toucher("recommencer");
         Assert.Equal("demarrage", Application.loadedLevelName);
         Assert.Equal(1, PlayerPrefs.GetInt("initialisation"));
         Assert.Equal(0, PlayerPrefs.GetInt("pokedollars"));

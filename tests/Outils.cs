@@ -43,21 +43,6 @@ public abstract class Outils
     }
 
     /// <summary>
-    /// Adds a scene built by construire to the start's scenes.
-    /// </summary>
-    protected static void Scene(string nom, Action construire)
-    {
-        Moteur.construire_scene = scene =>
-        {
-            if (scene == nom)
-            {
-                construire();
-            }
-            Scenes.Construire(scene);
-        };
-    }
-
-    /// <summary>
     /// The object named nom in the loaded scene.
     /// </summary>
     protected static GameObject Trouver(string nom)
@@ -112,25 +97,5 @@ public abstract class Outils
             }
         }
         Moteur.Trame();
-    }
-
-    /// <summary>
-    /// Loads a scene built by construire, as the engine would.
-    /// </summary>
-    protected static void Charger(Action construire)
-    {
-        Moteur.construire_scene = scene => construire();
-        Moteur.Charger("test");
-    }
-
-    /// <summary>
-    /// A new object holding a T, and a Text or Image for it to draw on.
-    /// </summary>
-    protected static T Objet<T>() where T : Component, new()
-    {
-        GameObject objet = new GameObject(typeof(T).Name);
-        objet.AddComponent<Text>();
-        objet.AddComponent<Image>();
-        return objet.AddComponent<T>();
     }
 }

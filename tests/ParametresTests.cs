@@ -5,15 +5,9 @@ using Xunit;
 
 public class ParametresTests : Outils
 {
-    static T Option<T>(string nom) where T : Component, new()
+    static string Texte(string nom)
     {
-        T option = Objet<T>();
-        option.gameObject.name = nom;
-        option.GetType().GetField("ImageCheck")?.SetValue(option, new Sprite { name = "check" });
-        option.GetType().GetField("ImageNonCheck")?.SetValue(option, new Sprite { name = "non" });
-        option.GetType().GetField("ImageFrancais")?.SetValue(option, new Sprite { name = "francais" });
-        option.GetType().GetField("ImageAnglais")?.SetValue(option, new Sprite { name = "anglais" });
-        return option;
+        return Trouver(nom).GetComponentsInChildren<Text>()[0].text;
     }
 
     [Fact]
@@ -21,41 +15,26 @@ public class ParametresTests : Outils
     {
         Jouer(1);
         Assert.Equal("BULBASAUR", Jeu.Instance.GetPokemonATrouver());
-        Scene("parametres", () =>
-        {
-            Option<ChangerLangue>("French").langue = "French";
-            Option<CheckLangue>("coche_fr").langue = "French";
-            Option<CheckLangue>("coche_en").langue = "English";
-            Option<ImageLangueUpdate>("drapeau");
-            Option<ImageLangueStart>("drapeau_start");
-            TexteLangueStart texte = Option<TexteLangueStart>("titre");
-            texte.texte_francais = "Langue\\nchoisie";
-            texte.texte_anglais = "Language";
-            texte.Bro = texte.GetComponent<Text>();
-            RedirectionScene retour = Option<RedirectionScene>("retour");
-            retour.retour_parametres = true;
-            retour.scene = "jeu";
-        });
-        Moteur.Charger("parametres");
+        Toucher("parametres");
         Moteur.Trame();
-        Assert.Equal("non", Sprite("coche_fr"));
-        Assert.Equal("check", Sprite("coche_en"));
-        Assert.Equal("anglais", Sprite("drapeau"));
+        Assert.Equal("ImageNonCheck", Sprite("French"));
+        Assert.Equal("ImageCheck", Sprite("English"));
+        Assert.Equal("ImageAnglais", Sprite("drapeau"));
 
         Toucher("French");
-        Assert.Equal("check", Sprite("coche_fr"));
-        Assert.Equal("non", Sprite("coche_en"));
-        Assert.Equal("francais", Sprite("drapeau"));
+        Assert.Equal("ImageCheck", Sprite("French"));
+        Assert.Equal("ImageNonCheck", Sprite("English"));
+        Assert.Equal("ImageFrancais", Sprite("drapeau"));
         Assert.Equal(0, PlayerPrefs.GetInt("menu_effacer_donnees"));
         PlayerPrefs.SetInt("menu_effacer_donnees", 1);
         Toucher("French");
         Assert.Equal(1, PlayerPrefs.GetInt("menu_effacer_donnees"));
 
-        Moteur.Charger("parametres");
-        Assert.Equal("Langue\nchoisie", Trouver("titre").GetComponentsInChildren<Text>()[0].text);
-        Assert.Equal("francais", Sprite("drapeau_start"));
         Toucher("retour");
         Assert.Equal("BULBIZARRE", Jeu.Instance.GetPokemonATrouver());
+        Toucher("parametres");
+        Assert.Equal("Paramètres", Texte("titre"));
+        Assert.Equal("ImageFrancais", Sprite("titre"));
     }
 
     [Fact]
@@ -63,66 +42,50 @@ public class ParametresTests : Outils
     {
         Jouer(25);
         Epeler("P");
-        Scene("parametres", () =>
-        {
-            Option<ChangerRegion>("Kanto").region = "Kanto";
-            Option<CheckRegion>("coche_kanto").region = "Kanto";
-            Option<CheckRegion>("coche_tout").region = "Tout";
-            TexteRegion texte = Option<TexteRegion>("region");
-            texte.Bro = texte.GetComponent<Text>();
-            NbPokemonRegion nombre = Option<NbPokemonRegion>("nombre");
-            nombre.region = "Kanto";
-            nombre.Bro = nombre.GetComponent<Text>();
-            RedirectionScene retour = Option<RedirectionScene>("retour");
-            retour.retour_parametres = true;
-            retour.scene = "jeu";
-        });
-        PlayerPrefs.SetInt("nb_pokemons_kanto", 3);
-        Moteur.Charger("parametres");
-        Assert.Equal("(All)", Trouver("region").GetComponentsInChildren<Text>()[0].text);
-        Assert.Equal("Kanto (3/151)", Trouver("nombre").GetComponentsInChildren<Text>()[0].text);
+        Toucher("parametres");
+        Toucher("retour");
         Moteur.Trame();
-        Assert.Equal("check", Sprite("coche_tout"));
+        Assert.Equal("Alphabet/Choix/P", Sprite("s1"));
 
+        PlayerPrefs.SetInt("nb_pokemons_kanto", 3);
+        Toucher("parametres");
+        Assert.Equal("(All)", Texte("region"));
+        Assert.Equal("Kanto (3/151)", Texte("Kanto"));
+        Moteur.Trame();
+        Assert.Equal("ImageCheck", Sprite("Tout"));
         Toucher("Kanto");
-        Assert.Equal("check", Sprite("coche_kanto"));
-        Assert.Equal("non", Sprite("coche_tout"));
-        Moteur.Charger("parametres");
-        Assert.Equal("(Kanto)", Trouver("region").GetComponentsInChildren<Text>()[0].text);
+        Assert.Equal("ImageCheck", Sprite("Kanto"));
+        Assert.Equal("ImageNonCheck", Sprite("Tout"));
 
         Toucher("retour");
         Moteur.Trame();
         Assert.StartsWith("Pokemons/Kanto/", Sprite("pokemon"));
         Assert.Equal("Alphabet/Choix/vide", Sprite("s1"));
-
-        Epeler(Jeu.Instance.GetPokemonATrouver().Substring(0, 1));
-        Moteur.Charger("parametres");
-        Toucher("retour");
-        Moteur.Trame();
-        Assert.Equal("Alphabet/Choix/" + Jeu.Instance.GetPokemonATrouver()[0], Sprite("s1"));
     }
 
     [Fact]
     public void Le_lien_du_studio_s_ouvre()
     {
-        PelmeDex lien = null;
-        Charger(() => lien = Objet<PelmeDex>());
-        Moteur.Toucher(lien);
+        Demarrer();
+        Moteur.Charger("parametres");
+        Toucher("studio");
         Assert.Equal(new[] { "http://www.studio.example" }, Moteur.urls);
     }
 
     [Fact]
-    public void Naviguer_puis_quitter_en_gardant_les_donnees()
+    public void La_fin_d_une_region_mene_aux_parametres_et_quitter_garde_la_progression()
     {
-        Jouer(25);
-        Scene("aide", () => Option<RedirectionScene>("quitter").quitter = true);
-        Trouver("pokedollars").AddComponent<RedirectionScene>().scene = "aide";
-        Toucher("pokedollars");
-        Assert.Equal("aide", Application.loadedLevelName);
+        Demarrer();
+        PlayerPrefs.SetString("region", "Kanto");
+        PlayerPrefs.SetInt("nb_pokemons_kanto", 151);
+        Moteur.Charger("jeu");
+        Moteur.Trame();
+        Assert.Equal("reussite_region", Application.loadedLevelName);
 
-        PlayerPrefs.SetInt("pokedollars", 7);
+        Toucher("parametres");
+        Assert.Equal("parametres", Application.loadedLevelName);
         Toucher("quitter");
         Assert.True(Moteur.quitte);
-        Assert.Contains("i\tpokedollars\t7", File.ReadAllLines(PlayerPrefs.chemin));
+        Assert.Contains("i\tnb_pokemons_kanto\t151", File.ReadAllLines(PlayerPrefs.chemin));
     }
 }

@@ -8,7 +8,7 @@ using Xunit;
 
 public class PubliciteTests : Outils
 {
-    static string Demarrer(WebProxy proxy)
+    static string Banniere(WebProxy proxy)
     {
         StringWriter sortie = new StringWriter();
         TextWriter console = Console.Out;
@@ -16,7 +16,7 @@ public class PubliciteTests : Outils
         Console.SetOut(sortie);
         try
         {
-            Charger(() => Objet<GoogleMobileAdsDemoScript>());
+            Demarrer();
         }
         finally
         {
@@ -33,7 +33,7 @@ public class PubliciteTests : Outils
         int port = ((IPEndPoint)ferme.LocalEndpoint).Port;
         ferme.Stop();
 
-        Assert.Equal(string.Empty, Demarrer(new WebProxy("http://127.0.0.1:" + port)));
+        Assert.Equal(string.Empty, Banniere(new WebProxy("http://127.0.0.1:" + port)));
     }
 
     [Fact]
@@ -51,7 +51,7 @@ public class PubliciteTests : Outils
             }
         });
 
-        string sortie = Demarrer(new WebProxy("http://127.0.0.1:" + ((IPEndPoint)site.LocalEndpoint).Port));
+        string sortie = Banniere(new WebProxy("http://127.0.0.1:" + ((IPEndPoint)site.LocalEndpoint).Port));
         site.Stop();
 
         Assert.Contains("HandleAdLoaded event received.", sortie);

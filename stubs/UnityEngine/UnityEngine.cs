@@ -123,7 +123,7 @@ namespace UnityEngine
     /// </summary>
     public static class PlayerPrefs
     {
-        public static string chemin = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "unity3d", "PlayerPrefs.txt");
+        public static string chemin = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "unity3d", "PlayerPrefs.txt");
         static Dictionary<string, object> valeurs;
 
         static Dictionary<string, object> Valeurs()
