@@ -56,7 +56,9 @@ public class InitialisationTests : Outils
         Assert.Equal("Kanto", PlayerPrefs.GetString("region"));
 
         Moteur.Charger("parametres");
-        Toucher("recommencer");
+        Moteur.Toucher(Trouver("recommencer").GetComponentsInChildren<RedirectionScene>()[0]);
+        Assert.Equal(0, PlayerPrefs.GetInt("initialisation"));
+        Moteur.Trame();
         Assert.Equal("demarrage", Application.loadedLevelName);
         Assert.Equal(1, PlayerPrefs.GetInt("initialisation"));
         Assert.Equal(0, PlayerPrefs.GetInt("pokedollars"));
