@@ -77,8 +77,8 @@ public class BoutonLettre : MonoBehaviour
             }
             else
             {
-                // Any other saved name is one character, so its first character is the letter.
-                // This expects a non-empty saved name.
+                // Any other saved name is one character, so its first character is the letter, or
+                // "defaut" for an emptied tile, which takes its letter again when it is given back.
                 lettre = bouton_choisi[0];
             }
 
@@ -190,6 +190,7 @@ public class BoutonLettre : MonoBehaviour
                 if (verification_emetteur_final == position.ToString())
                 {
                     lettre_retour = retour_tab[0];
+                    lettre = lettre_retour[0];
 
                     if (lettre_retour == ".")
                     {

@@ -13,13 +13,13 @@ public class CheckLangue : MonoBehaviour {
     void Start()
     {
         images = gameObject.GetComponentsInChildren<Image>();
-        derniere_langue = string.Empty;
+        derniere_langue = null;
     }
 
     void Update () {
 
-        // Sprites are redrawn only when the stored language changes. derniere_langue starts empty,
-        // so with no saved language the check never runs and the sprites keep their scene values.
+        // Sprites are redrawn only when the stored language changes. derniere_langue starts null,
+        // so the first Update always draws them, even with no saved language.
         if (derniere_langue != PlayerPrefs.GetString("langue"))
         {
             derniere_langue = PlayerPrefs.GetString("langue");

@@ -146,8 +146,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 		{
 			using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
 			{
-				// The upper bound is exclusive of 299, so only 200 to 298 count as success.
-				bool isSuccess = (int)resp.StatusCode < 299 && (int)resp.StatusCode >= 200;
+				bool isSuccess = (int)resp.StatusCode <= 299 && (int)resp.StatusCode >= 200;
 				if(isSuccess)
 				{
 					using (StreamReader reader = new StreamReader(resp.GetResponseStream()))

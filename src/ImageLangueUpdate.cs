@@ -11,9 +11,9 @@ public class ImageLangueUpdate : MonoBehaviour
 	void Start()
 	{
 		images = gameObject.GetComponentsInChildren<Image>();
-		// An empty start value differs from any stored language, so the first Update always sets
-		// the sprite.
-		derniere_langue = string.Empty;
+		// A null start value differs from any stored language, even an empty one, so the first
+		// Update always sets the sprite.
+		derniere_langue = null;
 	}
 
 	void Update()

@@ -35,9 +35,8 @@ public class Jeu : MonoBehaviour
 
     void Awake()
     {
-        // Split always returns at least one element, so the Length==0 test never holds and this
-        // branch never loads a scene.
-        if((PlayerPrefs.GetString("region")=="Tout")&&(PlayerPrefs.GetString("pokemons_tout").Split(',').Length==0)&&(PlayerPrefs.GetInt("nb_pokemons_tout")<493))
+        // An empty list of creatures still to find ends the all-regions mode.
+        if((PlayerPrefs.GetString("region")=="Tout")&&(PlayerPrefs.GetString("pokemons_tout")==string.Empty)&&(PlayerPrefs.GetInt("nb_pokemons_tout")<493))
             Application.LoadLevel("reussite_region");
         else if(((PlayerPrefs.GetString("region")=="Tout")||(PlayerPrefs.GetInt("nb_pokemons_tout")==493)))
         {

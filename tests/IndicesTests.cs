@@ -75,6 +75,7 @@ public class IndicesTests : Outils
     public void Le_plateau_revient_apres_l_aide()
     {
         Jouer(25);
+        string p = Tuile('P');
         Epeler("PK");
         string[] avant = Tuiles();
         Toucher("aide");
@@ -87,5 +88,9 @@ public class IndicesTests : Outils
         Assert.Equal("Alphabet/Choix/K", Sprite("s2"));
         Assert.Equal(1, PlayerPrefs.GetInt("quitter_jeu"));
         Assert.Equal(0, PlayerPrefs.GetInt("increment_quitter_jeu"));
+
+        Toucher("s1");
+        Toucher(p);
+        Assert.Equal("Alphabet/Choix/P", Sprite("s1"));
     }
 }

@@ -68,15 +68,22 @@ public class VictoireTests : Outils
     public void Le_tirage_peut_donner_la_derniere_entree()
     {
         Demarrer();
-        PlayerPrefs.SetString("region", "Kanto");
-        HashSet<int> tires = new HashSet<int>();
-        for (int i = 0; i < 60 && tires.Count < 2; i++)
+        string[] regions = { "Tout", "Kanto", "Johto", "Hoenn", "Sinnoh" };
+        int[] premiers = { 1, 1, 152, 252, 387 };
+        for (int r = 0; r < regions.Length; r++)
         {
-            PlayerPrefs.SetString("pokemons_kanto", "1,2,3");
-            PlayerPrefs.SetInt("dernier_pokemon_kanto", 1);
-            Moteur.Charger("victoire");
-            tires.Add(PlayerPrefs.GetInt("dernier_pokemon_kanto"));
+            string cle = regions[r].ToLower();
+            int n = premiers[r];
+            PlayerPrefs.SetString("region", regions[r]);
+            HashSet<int> tires = new HashSet<int>();
+            for (int i = 0; i < 60 && tires.Count < 2; i++)
+            {
+                PlayerPrefs.SetString("pokemons_" + cle, n + "," + (n + 1) + "," + (n + 2));
+                PlayerPrefs.SetInt("dernier_pokemon_" + cle, n);
+                Moteur.Charger("victoire");
+                tires.Add(PlayerPrefs.GetInt("dernier_pokemon_" + cle));
+            }
+            Assert.Equal(new HashSet<int> { n + 1, n + 2 }, tires);
         }
-        Assert.Equal(new HashSet<int> { 2, 3 }, tires);
     }
 }
