@@ -5,14 +5,22 @@ using Xunit;
 
 public class VictoireTests : Outils
 {
-    [Fact]
-    public void La_victoire_compte_paie_montre_la_reponse_et_tire_la_suivante()
+    /// <summary>
+    /// After the setup, Kanto in English, creature numero shown and nb found.
+    /// </summary>
+    static void Kanto(int numero, int nb)
     {
         Demarrer();
         PlayerPrefs.SetString("langue", "English");
         PlayerPrefs.SetString("region", "Kanto");
-        PlayerPrefs.SetInt("dernier_pokemon_kanto", 25);
-        PlayerPrefs.SetInt("nb_pokemons_kanto", 4);
+        PlayerPrefs.SetInt("dernier_pokemon_kanto", numero);
+        PlayerPrefs.SetInt("nb_pokemons_kanto", nb);
+    }
+
+    [Fact]
+    public void La_victoire_compte_paie_montre_la_reponse_et_tire_la_suivante()
+    {
+        Kanto(25, 4);
         PlayerPrefs.SetInt("pokedollars", 10);
         PlayerPrefs.SetString("joker3_kanto", "K");
         Moteur.Charger("victoire");
@@ -39,11 +47,8 @@ public class VictoireTests : Outils
     [Fact]
     public void La_derniere_creature_vide_la_liste_et_mene_a_la_fin()
     {
-        Demarrer();
-        PlayerPrefs.SetString("region", "Kanto");
+        Kanto(151, 150);
         PlayerPrefs.SetString("pokemons_kanto", "151");
-        PlayerPrefs.SetInt("dernier_pokemon_kanto", 151);
-        PlayerPrefs.SetInt("nb_pokemons_kanto", 150);
         Moteur.Charger("victoire");
         Moteur.Trame();
         Assert.Equal(string.Empty, PlayerPrefs.GetString("pokemons_kanto"));
