@@ -295,9 +295,7 @@ public class Jeu : MonoBehaviour
     /// </summary>
     public int GetNbLettresActuelles()
     {       
-        int nb=0;
-        nb=lettres_actuelles.Length-(lettres_actuelles.Split('@').Length-1);
-        return nb;
+        return lettres_actuelles.Length-(lettres_actuelles.Split('@').Length-1);
     }
 
     public string GetPokemonATrouver()

@@ -14,8 +14,7 @@ public class TexteScore : MonoBehaviour {
         // total.
         if (PlayerPrefs.GetString("region") == "Tout")
         {
-            string fr_tout = (PlayerPrefs.GetInt("nb_pokemons_tout") + 1).ToString();
-            Bro.text = fr_tout + "/493";
+            Bro.text = (PlayerPrefs.GetInt("nb_pokemons_tout") + 1) + "/493";
             // Start runs before the increment, so the shown number is the count before this
             // victory plus one.
             if (victoire)
@@ -47,8 +46,7 @@ public class TexteScore : MonoBehaviour {
 
         else if (PlayerPrefs.GetString("region") == "Kanto")
         {
-            string fr_kanto = (PlayerPrefs.GetInt("nb_pokemons_kanto") + 1).ToString();
-            Bro.text = fr_kanto + "/151";
+            Bro.text = (PlayerPrefs.GetInt("nb_pokemons_kanto") + 1) + "/151";
             if (victoire)
             {
                 // A regional win also raises the overall counter so both stay in step.
@@ -59,8 +57,7 @@ public class TexteScore : MonoBehaviour {
         }
         else if (PlayerPrefs.GetString("region") == "Johto")
         {
-            string fr_j = (PlayerPrefs.GetInt("nb_pokemons_johto") + 1).ToString();
-            Bro.text = fr_j + "/100";
+            Bro.text = (PlayerPrefs.GetInt("nb_pokemons_johto") + 1) + "/100";
             if (victoire)
             {
                 PlayerPrefs.SetInt("nb_pokemons_johto", PlayerPrefs.GetInt("nb_pokemons_johto") + 1);
@@ -70,8 +67,7 @@ public class TexteScore : MonoBehaviour {
         }
         else if (PlayerPrefs.GetString("region") == "Hoenn")
         {
-            string fr_h = (PlayerPrefs.GetInt("nb_pokemons_hoenn") + 1).ToString();
-            Bro.text = fr_h + "/135";
+            Bro.text = (PlayerPrefs.GetInt("nb_pokemons_hoenn") + 1) + "/135";
             if (victoire)
             {
                 PlayerPrefs.SetInt("nb_pokemons_hoenn", PlayerPrefs.GetInt("nb_pokemons_hoenn") + 1);
@@ -81,8 +77,7 @@ public class TexteScore : MonoBehaviour {
         }
         else if (PlayerPrefs.GetString("region") == "Sinnoh")
         {
-            string fr_s = (PlayerPrefs.GetInt("nb_pokemons_sinnoh") + 1).ToString();
-            Bro.text = fr_s + "/107";
+            Bro.text = (PlayerPrefs.GetInt("nb_pokemons_sinnoh") + 1) + "/107";
             if (victoire)
             {
                 PlayerPrefs.SetInt("nb_pokemons_sinnoh", PlayerPrefs.GetInt("nb_pokemons_sinnoh") + 1);
