@@ -200,11 +200,11 @@ public class ChoixLettreReponse : MonoBehaviour
 			
 			if (lettre_choisie != "defaut")
 			{
-				Sprite image = Resources.Load<Sprite>("Alphabet/Choix/" + lettre_choisie);
+				Sprite sprite = Resources.Load<Sprite>("Alphabet/Choix/" + lettre_choisie);
 				
 				foreach(Image i in images)
 				{
-					i.sprite = image;
+					i.sprite = sprite;
 				}
 			}
 			else

@@ -21,21 +21,21 @@ public class ImageRetirerLettresStart : MonoBehaviour
         // "activation_enlever_lettres_" plus the lowercased region.
         if (PlayerPrefs.GetInt("pokedollars") >= 20 && PlayerPrefs.GetInt("activation_enlever_lettres_" + PlayerPrefs.GetString("region").ToLower()) == 1)
         {
-            foreach (Image pokemon_image in images)
+            foreach (Image image in images)
             {
-                pokemon_image.sprite = ImageOK;
+                image.sprite = ImageOK;
             }
         } else if (PlayerPrefs.GetInt("activation_enlever_lettres_" + PlayerPrefs.GetString("region").ToLower()) == 0)
         {
-            foreach (Image pokemon_image in images)
+            foreach (Image image in images)
             {
-                pokemon_image.sprite = ImageInterdit;
+                image.sprite = ImageInterdit;
             }
         } else
         {
-            foreach (Image pokemon_image in images)
+            foreach (Image image in images)
             {
-                pokemon_image.sprite = ImageFaux;
+                image.sprite = ImageFaux;
             }
         }
     }

@@ -22,7 +22,6 @@ public class RedirectionScene : MonoBehaviour
 	private int position_lettre_plus;
 	private int i_plus;
 	private int i_moins;
-	private int j_moins;
     private bool increment_choix_valides;
 	private char lettre;
 	private string choix_valides;
@@ -259,7 +258,7 @@ public class RedirectionScene : MonoBehaviour
 				// the highest joker.
 				for(int i=11;i>0;i--)
 				{
-					j_moins=i-1;
+					i_moins=i-1;
 				    if(i==position_lettre_plus)
 				    {
 				        limite_atteinte_dernier_joker=true;			
@@ -267,20 +266,20 @@ public class RedirectionScene : MonoBehaviour
 				        emetteurs_tmp="@"+emetteurs_tmp;
 				        if(emetteurs_string.Length>=i)
 						{
-							if(emetteurs_string[j_moins].ToString()!="@")
+							if(emetteurs_string[i_moins].ToString()!="@")
 							{
-								if(lettres_actuelles_string[j_moins].ToString()==".")
+								if(lettres_actuelles_string[i_moins].ToString()==".")
 									bouton_choisi="point";
-							    else if(lettres_actuelles_string[j_moins].ToString()==" ")
+							    else if(lettres_actuelles_string[i_moins].ToString()==" ")
 								    bouton_choisi="espace";
 								else
-									bouton_choisi=lettres_actuelles_string[j_moins].ToString();
-							    if(emetteurs_string[j_moins].ToString()=="A")
+									bouton_choisi=lettres_actuelles_string[i_moins].ToString();
+							    if(emetteurs_string[i_moins].ToString()=="A")
 								    emetteur_final="10";
-							    else if(emetteurs_string[j_moins].ToString()=="B")
+							    else if(emetteurs_string[i_moins].ToString()=="B")
 								    emetteur_final="11";
 							    else
-									emetteur_final=emetteurs_string[j_moins].ToString();
+									emetteur_final=emetteurs_string[i_moins].ToString();
             					PlayerPrefs.SetString("bouton_lettre_"+emetteur_final,bouton_choisi);
 							}
 						}
@@ -288,8 +287,8 @@ public class RedirectionScene : MonoBehaviour
 				    else if(PlayerPrefs.GetString("joker"+i+"_"+PlayerPrefs.GetString("region").ToLower())!=string.Empty)
 				    {
 				        limite_atteinte_dernier_joker=true;
-				        lettres_actuelles_tmp=lettres_actuelles_string[j_moins]+lettres_actuelles_tmp;
-				        emetteurs_tmp=emetteurs_string[j_moins]+emetteurs_tmp;
+				        lettres_actuelles_tmp=lettres_actuelles_string[i_moins]+lettres_actuelles_tmp;
+				        emetteurs_tmp=emetteurs_string[i_moins]+emetteurs_tmp;
 				    }
 				    else
 				    {
@@ -300,20 +299,20 @@ public class RedirectionScene : MonoBehaviour
 					            lettres_actuelles_tmp="@"+lettres_actuelles_tmp;
 				                emetteurs_tmp="@"+emetteurs_tmp;
 					        }
-							if(emetteurs_string[j_moins].ToString()!="@")
+							if(emetteurs_string[i_moins].ToString()!="@")
 							{
-								if(lettres_actuelles_string[j_moins].ToString()==".")
+								if(lettres_actuelles_string[i_moins].ToString()==".")
 									bouton_choisi="point";
-							    else if(lettres_actuelles_string[j_moins].ToString()==" ")
+							    else if(lettres_actuelles_string[i_moins].ToString()==" ")
 								    bouton_choisi="espace";
 								else
-									bouton_choisi=lettres_actuelles_string[j_moins].ToString();
-								if(emetteurs_string[j_moins].ToString()=="A")
+									bouton_choisi=lettres_actuelles_string[i_moins].ToString();
+								if(emetteurs_string[i_moins].ToString()=="A")
 									emetteur_final="10";
-								else if(emetteurs_string[j_moins].ToString()=="B")
+								else if(emetteurs_string[i_moins].ToString()=="B")
 									emetteur_final="11";
 								else
-									emetteur_final=emetteurs_string[j_moins].ToString();
+									emetteur_final=emetteurs_string[i_moins].ToString();
             					PlayerPrefs.SetString("bouton_lettre_"+emetteur_final,bouton_choisi);
 							}
 						}

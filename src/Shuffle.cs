@@ -120,18 +120,18 @@ public class Shuffle : MonoBehaviour {
             for (int j = 0; j < 12; j++)
             {
 
-                int egaux = pokemon_a_melanger.Length;
+                int longueur = pokemon_a_melanger.Length;
 
-                char lettre = pokemon_a_melanger[UnityEngine.Random.Range(0, egaux)];
+                char lettre = pokemon_a_melanger[UnityEngine.Random.Range(0, longueur)];
 
                 lettres_resultat_final += lettre.ToString();
 
                 bool found = false;
-                string val = string.Empty;
+                string lettres_restantes = string.Empty;
 
                 // Removes only the first matching character, so duplicate letters keep their
                 // remaining copies for later draws.
-                for (int x = 0; x < egaux; x++)
+                for (int x = 0; x < longueur; x++)
                 {
                     if (pokemon_a_melanger[x] == lettre && !found)
                     {
@@ -139,9 +139,9 @@ public class Shuffle : MonoBehaviour {
                         continue;
                     }
 
-                    val += pokemon_a_melanger[x];
+                    lettres_restantes += pokemon_a_melanger[x];
                 }
-                pokemon_a_melanger = val;
+                pokemon_a_melanger = lettres_restantes;
 
             }
         
