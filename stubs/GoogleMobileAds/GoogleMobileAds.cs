@@ -2,7 +2,6 @@
 // GoogleMobileAdsDemoScript calls. No ad network is reached; a banner loads at once.
 #pragma warning disable CS0067 // no ad is clicked or fails here
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace GoogleMobileAds.Api
@@ -18,62 +17,47 @@ namespace GoogleMobileAds.Api
     }
 
     /// <summary>
-    /// What a request asks for, set through its Builder.
+    /// No ad network reads a request here, so the Builder keeps nothing of what it is given.
     /// </summary>
     public class AdRequest
     {
         public const string TestDeviceSimulator = "SIMULATOR";
 
-        List<string> appareils_test = new List<string>();
-        List<string> mots_cles = new List<string>();
-        Dictionary<string, string> extras = new Dictionary<string, string>();
-        Gender genre;
-        DateTime? anniversaire;
-        bool? enfants;
-
         public class Builder
         {
-            AdRequest requete = new AdRequest();
-
             public Builder AddTestDevice(string deviceId)
             {
-                requete.appareils_test.Add(deviceId);
                 return this;
             }
 
             public Builder AddKeyword(string keyword)
             {
-                requete.mots_cles.Add(keyword);
                 return this;
             }
 
             public Builder SetGender(Gender gender)
             {
-                requete.genre = gender;
                 return this;
             }
 
             public Builder SetBirthday(DateTime birthday)
             {
-                requete.anniversaire = birthday;
                 return this;
             }
 
             public Builder TagForChildDirectedTreatment(bool tagForChildDirectedTreatment)
             {
-                requete.enfants = tagForChildDirectedTreatment;
                 return this;
             }
 
             public Builder AddExtra(string key, string value)
             {
-                requete.extras[key] = value;
                 return this;
             }
 
             public AdRequest Build()
             {
-                return requete;
+                return new AdRequest();
             }
         }
     }
